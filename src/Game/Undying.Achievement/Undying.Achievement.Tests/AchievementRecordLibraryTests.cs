@@ -29,8 +29,10 @@ namespace Undying.Achievement.Tests
         }
 
         [Fact]
-        public void AddRecordAndSetRecordCount_StartAnewWhenRecordsIsNull()
+        public void RecordMethods_HandleNullRecords()
         {
+            Assert.Equal(0, new AchievementRecordLibrary { records = null }.GetRecordCount(AchievementType.Ach_Alive_20Days));
+
             var added = new AchievementRecordLibrary { records = null };
             var set = new AchievementRecordLibrary { records = null };
 

@@ -47,7 +47,7 @@ namespace Undying.Achievement
 
         public int GetRecordCount(string id)
         {
-            if (records.TryGetValue(id, out var item))
+            if (records != null && records.TryGetValue(id, out var item))
             {
                 return item.count;
             }

@@ -31,11 +31,10 @@ namespace Undying.Achievement.Tests
         [Fact]
         public void RecordMethods_HandleNullRecords()
         {
-            Assert.Equal(0, new AchievementRecordLibrary { records = null }.GetRecordCount(AchievementType.Ach_Alive_20Days));
-
             var added = new AchievementRecordLibrary { records = null };
             var set = new AchievementRecordLibrary { records = null };
 
+            Assert.Equal(0, set.GetRecordCount(AchievementType.Ach_Alive_20Days));
             Assert.Equal(1, added.AddRecord(AchievementType.Ach_Cody_CraftTotality));
             set.SetRecordCount(AchievementType.Ach_Alive_20Days, 3);
 
